@@ -237,7 +237,7 @@ namespace SimpleMeasure
 
                 // The format string here must stay identical to the one in GetHashDate. Otherwise
                 // the stored hash never matches and the read returns MinDate.
-                subkey.SetValue(PrdRegBlockDate, GetCode(Decode(PrdKeyHead) + value.ToString("yyyy/ELLEDEX/dd")));
+                subkey.SetValue(PrdRegBlockDate, GetCode(Decode(PrdKeyHead) + value.ToString("yyyy/MM/dd")));
                 subkey.Close();
             }
         }
@@ -333,7 +333,7 @@ namespace SimpleMeasure
                 Microsoft.Win32.RegistryKey hklm = Microsoft.Win32.Registry.LocalMachine;
                 Microsoft.Win32.RegistryKey subkey = hklm.CreateSubKey(Decode(PrdRegKey));
 
-                subkey.SetValue(PrdRegId, GetCode(Decode(PrdKeyHead) + value.ToString("yyyy/ELLEDEX/dd")));
+                subkey.SetValue(PrdRegId, GetCode(Decode(PrdKeyHead) + value.ToString("yyyy/MM/dd")));
                 subkey.Close();
             }
         }
@@ -390,7 +390,7 @@ namespace SimpleMeasure
                 Microsoft.Win32.RegistryKey hklm = Microsoft.Win32.Registry.LocalMachine;
                 Microsoft.Win32.RegistryKey subkey = hklm.CreateSubKey(Decode(PrdRegKey));
 
-                subkey.SetValue(PrdRegSetupDate, GetCode(Decode(PrdKeyHead) + value.ToString("yyyy/ELLEDEX/dd")));
+                subkey.SetValue(PrdRegSetupDate, GetCode(Decode(PrdKeyHead) + value.ToString("yyyy/MM/dd")));
                 subkey.Close();
             }
         }
@@ -433,7 +433,7 @@ namespace SimpleMeasure
             // still inside the search. Each lookup can compute up to 40000 MD5 hashes.
             for (int i = 0; i < 40000; i++)
             {
-                if (GetCode(key + date.ToString("yyyy/ELLEDEX/dd")) == value)
+                if (GetCode(key + date.ToString("yyyy/MM/dd")) == value)
                 {
                     ret = date;
                     break;

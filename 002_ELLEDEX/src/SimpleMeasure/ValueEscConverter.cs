@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using ELLEDEX.Parsers.RecursiveDescentParsers;
 
-namespace SimpleMeasure
+namespace ELLEDEX.Parsers.RecursiveDescentParsers
 {
     internal class ValueEscConverter
     {

@@ -20,7 +20,7 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
         /// <summary>
         /// ゲーダプロセス処理用デリゲート
         /// </summary>
-        public GeneratorDelegate Generator;
+        public RecursiveDescentParser.GeneratorDelegate Generator;
 
         /// <summary>
         /// 親ノード
@@ -84,6 +84,8 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
     /// </summary>
     public class RecursiveDescentParser
     {
+        public delegate void GeneratorDelegate(Tree tree);
+
         /// <summary>
         /// 識別化用インデックス番号(保存用)
         /// </summary>

@@ -1612,7 +1612,7 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
       sts = StatusStack.Pop();
       // The run node is current here after the two loop-node Pops, and it is given DefaultGen. The
       // per-character nodes below it keep their own generators.
-      CurrentTree.Generator = new RecursiveDescentParser.GeneratorDelegate(RecursiveDescentParser.DefaultGen);
+      CurrentTree.Generator = new RecursiveDescentParser.GeneratorDelegate(DefaultGen);
       // Closes the run node on success. If even the first character failed, the run node is
       // backtracked instead.
       if ( sts ) Pop(); else Backtrack();

@@ -1,5 +1,3 @@
-using ELLEDEX.IO;
-using ELLEDEX.Trees;
 using System.Collections.Generic;
 
 namespace ELLEDEX.Parsers.RecursiveDescentParsers {
