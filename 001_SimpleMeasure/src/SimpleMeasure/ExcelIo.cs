@@ -18,27 +18,27 @@ namespace SimpleMeasure
         /// <summary>
         /// エクセルアプリケーション
         /// </summary>
-        public object ExcelApp;
+        public dynamic ExcelApp;
 
         /// <summary>
         /// ブック
         /// </summary>
-        public object ExcelBook;
+        public dynamic ExcelBook;
 
         /// <summary>
         /// ウィンドウ一覧
         /// </summary>
-        public object Windows;
+        public dynamic Windows;
 
         /// <summary>
         /// ウィンドウ1
         /// </summary>
-        public object Window1;
+        public dynamic Window1;
 
         /// <summary>
         /// ウィンドウ2
         /// </summary>
-        public object Window2;
+        public dynamic Window2;
 
         /// <summary>
         /// シート一覧
@@ -48,12 +48,12 @@ namespace SimpleMeasure
         /// <summary>
         /// 測定シート
         /// </summary>
-        public object MeasureSheet;
+        public dynamic MeasureSheet;
 
         /// <summary>
         /// データシート
         /// </summary>
-        public object DataSheet;
+        public dynamic DataSheet;
 
         /// <summary>
         /// デバイスシート

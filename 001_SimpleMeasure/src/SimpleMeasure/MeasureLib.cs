@@ -154,7 +154,7 @@ namespace SimpleMeasure
 
                 // In free mode at most nine steps run; the tenth increment shows the message and
                 // stops.
-                if( (int)ProductConfig.RunMode == (int)GetProductConfig.RunModes.FREE && 10 <= Status.Index) 
+                if( (int)ProductConfig.RunMode == (int)GetProductConfig.RunModes.Demo && 10 <= Status.Index) 
                 {
                     MessageBox.Show("Freeモードでのインデックスが最大値を超えました");
                     break;

@@ -1,9 +1,5 @@
-using ELLEDEX.Parsers.RecursiveDescentParsers.ExpressionAnalysers;
-using ELLEDEX.Parsers.RecursiveDescentParsers.ParseTreeAnalysers;
-using ELLEDEX.Parsers.RecursiveDescentParsers.RuleAnalysers;
 using System;
 using System.Collections.Generic;
-using ELLEDEX.Parsers.RecursiveDescentParsers.RecursiveDescentParser;
 
 namespace ELLEDEX.Parsers.RecursiveDescentParsers
 {

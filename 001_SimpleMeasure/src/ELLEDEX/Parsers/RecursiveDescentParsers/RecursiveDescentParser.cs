@@ -15,6 +15,8 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
     /// </summary>
     public class RecursiveDescentParser
     {
+        public delegate void GeneratorDelegate(Tree tree);
+
         protected RecursiveDescentParser()
         {
         }

@@ -4,7 +4,7 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers {
   public class Tree {
     public bool IsLoop;
     public bool IsVariable;
-    public GeneratorDelegate Generator;
+    public RecursiveDescentParser.GeneratorDelegate Generator;
     public Tree Parent;
     public int ParentId;
     public int CopyStartIndex;
