@@ -1,9 +1,8 @@
-using AutoMeasureSystems.MeasureLib;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using static AutoMeasureSystems.MeasureLib.ExcelIo;
-using static AutoMeasureSystems.MeasureLib.MeasureStatus;
+using static SimpleMeasure.ExcelIo;
+using static SimpleMeasure.MeasureStatus;
 
 namespace SimpleMeasure
 {
@@ -159,7 +158,7 @@ namespace SimpleMeasure
             if (ExcelIo.GetIo() == null) CreateExcelIo();
 
             FormCsForAppObj = new FormCsForApp(script, param);
-            FormCsForAppObj.WindowState = (System.Windows.Forms.FormWindowState)MesLibConfig.Config["System.FormMeasure.FormWindowState"];
+            FormCsForAppObj.WindowState = (System.Windows.Forms.FormWindowState)MesLibConfig.Config["System.FormCsForApp.FormWindowState"];
             if ((bool)(MesLibConfig.Config["System.FormCsForApp.Modal"]))
             {
                 FormCsForAppObj.ShowDialog();
