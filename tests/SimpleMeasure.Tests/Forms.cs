@@ -2,12 +2,19 @@ using System.Reflection;
 
 namespace SimpleMeasure.Tests
 {
-    /// <summary>Reaches a window's own controls, as a person clicking it would.</summary>
+    /// <summary>Reaches a window's own controls and handlers, as a person using it would.</summary>
     static class Forms
     {
-        public static T Get<T>(object form, string name)
+        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static T Get<T>(object owner, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (T)owner.GetType().GetField(name, Own).GetValue(owner);
+        }
+
+        public static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, Own).Invoke(owner, args);
         }
     }
 }

@@ -36,18 +36,14 @@ namespace SimpleMeasure.Tests
         /// <summary>Opens the measurement window modeless, presses Measure and waits for the run to end.</summary>
         public static void Measure(ExcelHost.Application app, Action<Form> whileRunning = null)
         {
-            SimpleMeasureLib lib = Lib(app);
-            lib.AddConfig("System.FormMeasure.Modal", false);
-            try
+            // Dispose, not only DisposeCom: an instance left to its finalizer would free the next one's ExcelIo.
+            using (SimpleMeasureLib lib = Lib(app))
             {
+                lib.AddConfig("System.FormMeasure.Modal", false);
                 lib.Measure();
                 var form = Forms.Get<FormMeasure>(lib, "FormMeasureObj");
                 Forms.Get<Button>(form, "btnMeasure").PerformClick();
                 Pump(() => !Forms.Get<Thread>(form, "MeasureThread").IsAlive, whileRunning);
-            }
-            finally
-            {
-                lib.DisposeCom();
             }
         }
 
