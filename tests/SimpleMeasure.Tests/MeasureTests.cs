@@ -58,6 +58,38 @@ namespace SimpleMeasure.Tests
         }
 
         [Fact]
+        public void CancelStopsTheRunAfterTheCurrentRow()
+        {
+            var app = Open(new[] { "1\tDummy\tDummy", "2\tPause\tWait" },
+                "1\tPause\tWrite\tPause\t3000",
+                "2\tAfter\tWrite\tDummy\tnot run");
+            var clock = Stopwatch.StartNew();
+
+            using (var answer = new Timer { Interval = 50 })
+            {
+                // The Cancel button asks first; the person answers Yes.
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
+                    }
+                };
+                answer.Start();
+                Measure(app, form =>
+                {
+                    if (!(form is FormMeasure)) return;
+                    var cancel = Forms.Get<Button>(form, "btnCancel");
+                    if (MeasureStatus.Create().Busy && clock.ElapsedMilliseconds > 300 && cancel.Enabled) cancel.PerformClick();
+                });
+            }
+
+            Assert.True(clock.ElapsedMilliseconds < 3000);
+            Assert.Equal(1.0, Data(app, "A2"));
+            Assert.Null(Data(app, "A3"));
+        }
+
+        [Fact]
         public void ScriptMethodWritesTheScriptsResults()
         {
             const string script = "namespace SimpleMeasure { public class MeasureScript : MeasureScriptBase { public override object[] Main(string value) { return new object[] { LastData, value, 2.5 }; } } }";
