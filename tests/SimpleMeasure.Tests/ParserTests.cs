@@ -1,4 +1,9 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Linq;
 using ELLEDEX.Parsers.RecursiveDescentParsers;
+using Microsoft.CSharp;
 using Xunit;
 
 namespace SimpleMeasure.Tests
@@ -15,6 +20,28 @@ namespace SimpleMeasure.Tests
             Assert.Contains("CharPs(ref sts, '-');", source);
             Assert.Contains("RangePs(ref sts, '0','9');", source);
             Assert.DoesNotContain("<<< Error >>>", source);
+        }
+
+        [Fact]
+        public void GeneratedParserReadsItsInputToTheEnd()
+        {
+            // An optional literal that runs past the end of the input, a rule with the '-' template, and the end test.
+            string source = CompilerCompiler.Compile("%using System.Collections.Generic;%\nRecursiveDescentParser0 WholePs\nAll ::= \"ab\"? Item <<EOF>> ;\nItem ::= 'a' : - ;\nEnd\n");
+            CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(
+                new CompilerParameters(new[] { "System.dll", typeof(CompilerCompiler).Assembly.Location }) { GenerateInMemory = true }, source);
+            Assert.False(built.Errors.HasErrors, string.Join("\n", built.Errors.Cast<object>()));
+            Type parser = built.CompiledAssembly.GetType("ELLEDEX.Parsers.RecursiveDescentParsers.WholePs");
+
+            Func<string, bool> parse = text =>
+            {
+                var input = new InputStream(text);
+                input.MoveNext();
+                object[] sts = { true };
+                parser.GetMethod("CC_All").Invoke(Activator.CreateInstance(parser, input, new Tree(), new List<OutputStream> { new OutputStringStream() }), sts);
+                return (bool)sts[0];
+            };
+            Assert.True(parse("a"));
+            Assert.False(parse("aa"));
         }
 
         [Fact]

@@ -166,12 +166,12 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
             if( !IgnoreCaseFlg ){
                 int i = 0 ;
                 for( ; i < s.Length ; i++ ){
-                    // Reaching the end of input partway through the literal returns without
-                    // restoring the index, so the position is left advanced.
+                    // Reaching the end of input partway through the literal fails like a mismatch,
+                    // so the index is restored below.
                     if( InStream.Eos )
                     {
                         sts = false ;
-                        return ;
+                        break ;
                     }
                     sts = InStream.Current == s[ i ];
                     InStream.MoveNext();
@@ -185,7 +185,7 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
                     if( InStream.Eos )
                     {
                         sts = false ;
-                        return ;
+                        break ;
                     }
                     sts = (char.ToLower(InStream.Current) == char.ToLower(s[i]));
                     InStream.MoveNext();
@@ -210,14 +210,14 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
         {
             if( !sts ) return ;
 
-            if( InStream.Eos )
+            // Succeeds only at the end of input, where it leaves a node that writes nothing.
+            if( !InStream.Eos )
             {
                 sts = false ;
                 return ;
             }
 
-            // This always fails, so the Push block below never runs.
-            sts = false ;
+            sts = true ;
 
             //////////////////////////////////////////////////////////////////
             if( sts ){

@@ -162,8 +162,8 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
             }
             Pop(); sts = StatusStack.Pop();
             if (sts) {
-                // After ':' either a template (Gen) follows, or '-'. The '-' form gets NopGen, so
-                // the node produces no output.
+                // After ':' either a template (Gen) follows, or '-'. The '-' form gets CC_6, which
+                // writes the sequence's parse code and gives its node NopGen, so it writes nothing.
                 Push(CreateTree()); sts = true; CC_S(ref sts); CharPs(ref sts, ':'); CC_S(ref sts);
                 if (sts) {
                     // CC_5 emits a "CurrentTree.Generator = CC_n" line and a matching CC_n method
@@ -177,7 +177,7 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
                             }
                         }
                         Pop(); sts = StatusStack.Pop();
-                        CurrentTree.Generator = NopGen; if (sts) { Pop(); } else { Backtrack(); }
+                        CurrentTree.Generator = CC_6; if (sts) { Pop(); } else { Backtrack(); }
                     }
                 }
                 // CC_7 runs when a ':' part was present. If none is present, the empty alternative
@@ -1191,7 +1191,7 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
             Write(" CurrentTree.Generator = NopGen;"); Write("\r\n");
         }
         /// <summary>
-        /// CC_7 writes only child 5, the output of the ':' part (CC_5, or NopGen for '-').
+        /// CC_7 writes only child 5, the output of the ':' part (CC_5, or CC_6 for '-').
         /// </summary>
         public void CC_7(Tree tree) {
             CallNode(tree, 5);

@@ -3,8 +3,8 @@ using System.Text;
 namespace ELLEDEX.Parsers.RecursiveDescentParsers
 {
     /// <summary>
-    /// Open is the only member that empties this buffer. Close keeps the text so it can still be
-    /// read afterwards.
+    /// Open empties this buffer and assigning Buffer replaces its text. Close keeps the text so it
+    /// can still be read afterwards.
     /// </summary>
     public class OutputStringStream : OutputStream
     {
@@ -16,10 +16,8 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
             { return this.StringBuffer.ToString();
             }
 
-            // Assigning Buffer appends rather than replaces, so setting it twice concatenates both
-            // values.
             set
-            { this.StringBuffer.Append(value);
+            { this.StringBuffer.Clear().Append(value);
             }
         }
 

@@ -320,12 +320,12 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
             {
                 for (int i = 0; i < s.Length; i++)
                 {
-                    // Input that ends mid-string returns without rewinding. The caller's Backtrack
-                    // restores the position.
+                    // Input that ends mid-string fails like a mismatch, so Index is reset to st
+                    // below.
                     if (this.InStream.Eos)
                     {
                         sts = false;
-                        return;
+                        break;
                     }
 
                     sts = (this.InStream.Current == s[i]);
@@ -343,7 +343,7 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
                     if (this.InStream.Eos)
                     {
                         sts = false;
-                        return;
+                        break;
                     }
 
                     sts = (char.ToLower(this.InStream.Current) == char.ToLower(s[i]));
@@ -380,12 +380,12 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
 
             if (this.InStream.Eos)
             {
-                sts = false;
+                sts = true;
                 return;
             }
 
-            // Fails on purpose even when input remains, so a caller's Backtrack throws away
-            // whatever was collected. The step succeeds only by failing at end of input.
+            // Fails while input remains, so a caller's Backtrack throws away whatever was
+            // collected.
             sts = false; // 取り込んだtreeは破棄したいため、常に判定失敗で処理する
         }
 

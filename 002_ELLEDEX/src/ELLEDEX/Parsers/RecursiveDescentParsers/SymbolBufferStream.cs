@@ -18,9 +18,8 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
             { return this.StringBuffer.ToString();
             }
 
-            // Assigning Buffer appends to the existing content rather than replacing it.
             set
-            { this.StringBuffer.Append(value);
+            { this.StringBuffer.Clear().Append(value);
             }
         }
 
