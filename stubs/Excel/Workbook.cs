@@ -200,7 +200,15 @@ namespace ExcelHost
         {
             readonly Range From;
             internal OffsetIndexer(Range from) { From = from; }
-            public Range this[int rows, int columns] { get { return From.Sheet.Cell(From.Row + rows, From.Column + columns); } }
+            public Range this[int rows, int columns]
+            {
+                get
+                {
+                    // As in Excel, an offset off the sheet's top or left edge is an error.
+                    if (From.Row + rows < 1 || From.Column + columns < 1) throw new ArgumentException("Application-defined or object-defined error");
+                    return From.Sheet.Cell(From.Row + rows, From.Column + columns);
+                }
+            }
         }
 
         /// <summary>End[xlDown]: the last filled cell of the block below, or the next filled cell.</summary>

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -88,6 +89,34 @@ namespace SimpleMeasure.Tests
             Assert.Null(Data(app, "A3"));
         }
 
+        /// <summary>A data cell whose write the workbook keeps rejecting, as Excel does while a cell is edited.</summary>
+        public class RejectingCell
+        {
+            public RejectingCell Range { get { return this; } }
+            public RejectingCell Offset { get { return this; } }
+            public RejectingCell this[string cell] { get { return this; } }
+            public RejectingCell this[int row, int column] { get { return this; } }
+            public object Value { set { throw new COMException("Call was rejected by callee."); } }
+        }
+
+        [Fact]
+        public void AReadingTheWorkbookKeepsRejectingIsNotDropped()
+        {
+            var config = MeasureLibConfig.Create().Config;
+            object timeout = config["System.Excel.Timeout"];
+            ExcelIo io = ExcelIo.Create(Open(Dummy));
+            try
+            {
+                config["System.Excel.Timeout"] = 50;
+                Assert.Throws<COMException>(() => io.SetRangeOffset(new RejectingCell(), "C2", 0, 1, "2.5"));
+            }
+            finally
+            {
+                config["System.Excel.Timeout"] = timeout;
+                io.FreeResource();
+            }
+        }
+
         [Fact]
         public void ScriptMethodWritesTheScriptsResults()
         {
@@ -134,7 +163,9 @@ namespace SimpleMeasure.Tests
                 lib.Measure();
                 var form = Forms.Get<FormMeasure>(lib, "FormMeasureObj");
                 var button = Forms.Get<Button>(form, "btnMeasure");
-                foreach (Keys key in new[] { Keys.End, Keys.Up })
+                // The person has clicked the header row; Up there stays put.
+                app.ThisWorkbook.Worksheets["Measure"].Range["A1"].Select();
+                foreach (Keys key in new[] { Keys.Up, Keys.End, Keys.Up })
                 {
                     Forms.Call(form, "ControlKeyDown", button, new PreviewKeyDownEventArgs(key));
                 }

@@ -260,8 +260,7 @@ namespace SimpleMeasure
             // Same deadline arithmetic as SetRange: milliseconds times 10000 ticks.
             long targetTime = DateTime.Now.Ticks + ((int)this.MesLibConfig.Config["System.Excel.Timeout"] * 10000);
             Exception exception = null;
-            // Retried like SetRange, but when the deadline passes, the method returns without
-            // rethrowing the last exception.
+            // Retried like SetRange; when the deadline passes, the last exception is rethrown.
             do
             {
                 try
@@ -276,6 +275,10 @@ namespace SimpleMeasure
                 if (exception == null) break;
             }
             while (DateTime.Now.Ticks < targetTime);
+            if (exception != null)
+            {
+                throw exception;
+            }
         }
         #endregion
     }

@@ -250,6 +250,9 @@ namespace SimpleMeasure
             MesLib.DevObj.Stdout.GetStringBuilder().Clear();
             MesLib.DevObj.Stdout.Write(txtStdout.Text);
 
+            // Busy is set before the thread starts, so the first tick keeps the timer running and
+            // the cursor keys stay locked.
+            Status.Busy = true;
             MeasureThread = new Thread(MeasureThreadFunc);
             // The start row goes in as a boxed int, and MeasureThreadFunc casts it back. It is the
             // active cell of the measurement sheet, which SheetOpen activates last.
@@ -263,30 +266,36 @@ namespace SimpleMeasure
             {
                 try
                 {
-                    if (chkStdoutEnable.Checked)
+                    // Console.Out is the synchronized writer over Stdout that the run prints through
+                    // (MeasureLib sets it), so its lock keeps the run's writes out while the buffer is
+                    // read, trimmed or cleared here.
+                    lock (Console.Out)
                     {
-                        var sb = MesLib.DevObj.Stdout.GetStringBuilder();
-                        // Rewrites the box only when the text seems to have changed, so the caret
-                        // and scroll stay put while output is idle.
-                        if (sb != null && txtStdout.Text.GetHashCode() != sb.ToString().GetHashCode())
+                        if (chkStdoutEnable.Checked)
                         {
-                            // A limit of zero or less turns trimming off.
-                            if (0 < StdoutMaxLength && StdoutMaxLength < sb.Length)
+                            var sb = MesLib.DevObj.Stdout.GetStringBuilder();
+                            // Rewrites the box only when the text seems to have changed, so the caret
+                            // and scroll stay put while output is idle.
+                            if (sb != null && txtStdout.Text.GetHashCode() != sb.ToString().GetHashCode())
                             {
-                                // Drops the oldest half of the limit, once per tick. For example,
-                                // a limit of 10000 and a buffer of 12000 chars leaves the newest
-                                // 7000.
-                                sb.Remove(0, StdoutMaxLength / 2);
-                            }
+                                // A limit of zero or less turns trimming off.
+                                if (0 < StdoutMaxLength && StdoutMaxLength < sb.Length)
+                                {
+                                    // Drops the oldest half of the limit, once per tick. For example,
+                                    // a limit of 10000 and a buffer of 12000 chars leaves the newest
+                                    // 7000.
+                                    sb.Remove(0, StdoutMaxLength / 2);
+                                }
 
-                            txtStdout.Text = sb.ToString();
-                            txtStdout.Select(txtStdout.Text.Length, 0);
-                            txtStdout.ScrollToCaret();
+                                txtStdout.Text = sb.ToString();
+                                txtStdout.Select(txtStdout.Text.Length, 0);
+                                txtStdout.ScrollToCaret();
+                            }
                         }
-                    }
-                    else
-                    {
-                        MesLib.DevObj.Stdout.GetStringBuilder().Clear();
+                        else
+                        {
+                            MesLib.DevObj.Stdout.GetStringBuilder().Clear();
+                        }
                     }
                 }
                 catch (Exception) { }
@@ -368,10 +377,13 @@ namespace SimpleMeasure
                     MoveEnabled = false;
                     break;
             }
+            // Other keys leave the cursor where it is.
+            if (!MoveEnabled) return MoveEnabled;
 
             if (ExcelIoObj.ExcelApp.ActiveCell.Row + Offset <= 1)
             {
-                Offset = -1;
+                // Row 1 has no row above it.
+                Offset = ExcelIoObj.ExcelApp.ActiveCell.Row > 1 ? -1 : 0;
             }
             else if (ExcelIoObj.ExcelApp.ActiveCell.Offset[Offset, 0].Value == null)
             {

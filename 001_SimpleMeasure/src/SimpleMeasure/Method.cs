@@ -48,7 +48,7 @@ namespace SimpleMeasure
         /// <summary>
         /// スクリプトインスタンスのキャッシュ
         /// </summary>
-        protected SortedList<int, MeasureScriptBase> ScriptCache = new SortedList<int, MeasureScriptBase>();
+        protected SortedList<string, MeasureScriptBase> ScriptCache = new SortedList<string, MeasureScriptBase>(StringComparer.Ordinal);
 
         /// <summary>
         /// メソッド文字列を持っている連想配列
@@ -202,9 +202,9 @@ namespace SimpleMeasure
         {
             /* スクリプトコードがキャッシュされていなければコンパイル */
             MeasureScriptBase script;
-            // The cache is keyed by the hash of the source text, so identical source compiles only
-            // once. The parameter is not part of the key.
-            if (!ScriptCache.ContainsKey(source.GetHashCode()))
+            // The cache is keyed by the source text, so identical source compiles only once. The
+            // parameter is not part of the key.
+            if (!ScriptCache.ContainsKey(source))
             {
                 /*dll一覧を取得*/
                 List<string> refList = new List<string>();
@@ -248,12 +248,12 @@ namespace SimpleMeasure
                 script.DevObj = DevObj;
                 script.ExcelApp = ExcelIoObj.ExcelApp;
                 script.ExcelBook = ExcelIoObj.ExcelBook;
-                ScriptCache.Add(source.GetHashCode(), script);
+                ScriptCache.Add(source, script);
             }
             else
             {
                 /* コンパイル済みならキャッシュを使用 */
-                script = ScriptCache[source.GetHashCode()];
+                script = ScriptCache[source];
             }
 
             // When called from MethodScript, param comes from GetParam and is "" for an empty

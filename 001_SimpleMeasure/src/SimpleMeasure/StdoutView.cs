@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 
@@ -10,20 +11,25 @@ namespace SimpleMeasure
     {
         public static void Follow(TextBox box, StringWriter stdout, int maxLength)
         {
-            var sb = stdout.GetStringBuilder();
-            // Rewrites the box only when the text has changed, so the caret and scroll stay put
-            // while output is idle.
-            if (box.Text != sb.ToString())
+            // The run prints through Console.Out, the synchronized writer over stdout, so its lock
+            // keeps the run's writes out while the buffer is read and trimmed.
+            lock (Console.Out)
             {
-                // A limit of zero or less turns trimming off; otherwise the oldest half is dropped.
-                if (0 < maxLength && maxLength < sb.Length)
+                var sb = stdout.GetStringBuilder();
+                // Rewrites the box only when the text has changed, so the caret and scroll stay put
+                // while output is idle.
+                if (box.Text != sb.ToString())
                 {
-                    sb.Remove(0, maxLength / 2);
-                }
+                    // A limit of zero or less turns trimming off; otherwise the oldest half is dropped.
+                    if (0 < maxLength && maxLength < sb.Length)
+                    {
+                        sb.Remove(0, maxLength / 2);
+                    }
 
-                box.Text = sb.ToString();
-                box.Select(box.Text.Length, 0);
-                box.ScrollToCaret();
+                    box.Text = sb.ToString();
+                    box.Select(box.Text.Length, 0);
+                    box.ScrollToCaret();
+                }
             }
         }
     }
