@@ -68,9 +68,10 @@ namespace SimpleMeasure
         protected virtual void Dispose(bool disposing)
         {
             // Guards against repeated Dispose calls so the windows and the spreadsheet connection
-            // are released once.
+            // are released once. The finalizer's thread does not own the windows, and the
+            // connection may by then be a later instance's, so only Dispose releases them.
             if (Disposed == true) return;
-            DisposeCom();
+            if (disposing) DisposeCom();
             Disposed = true;
         }
         ~SimpleMeasureLib()
@@ -168,7 +169,9 @@ namespace SimpleMeasure
         }
         public void CallScript(string script, string param)
         {
-            FormCsForAppObj.CallScript(script, param);
+            // With no window of its own (no CsForApp yet, or a modal one closed), the script opens one.
+            if (FormCsForAppObj == null) CsForApp(script, param);
+            else FormCsForAppObj.CallScript(script, param);
         }
         private void CreateExcelIo()
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Xunit;
 using static SimpleMeasure.Tests.Workbooks;
@@ -47,6 +48,18 @@ namespace SimpleMeasure.Tests
         }
 
         [Fact]
+        public void CallScriptWithNoWindowOpensOne()
+        {
+            using (SimpleMeasureLib lib = Lib(Open(Devices)))
+            {
+                lib.CallScript("namespace SimpleMeasure { public class MeasureScript : MeasureScriptBase { public override object[] Main(string value) { return new object[] { value }; } } }", "b");
+
+                var output = Forms.Get<TextBox>(Forms.Get<FormCsForApp>(lib, "FormCsForAppObj"), "txtStdout");
+                Pump(() => output.Text.Contains("result:b"));
+            }
+        }
+
+        [Fact]
         public void AboutShowsTheLicenceState()
         {
             string shown = null;
@@ -81,6 +94,31 @@ namespace SimpleMeasure.Tests
                 Assert.False(lib.Busy);
                 Assert.Null(ExcelIo.GetIo());
             }
+        }
+        [Fact]
+        public void ALibLeftToTheCollectorLeavesItsWindowAndWorkbook()
+        {
+            OpenMeasureAndDrop(Open(Devices));
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            try
+            {
+                Assert.Equal(1, FormMeasure.Busy);
+                Assert.NotNull(ExcelIo.GetIo());
+            }
+            finally
+            {
+                foreach (FormMeasure form in Application.OpenForms.OfType<FormMeasure>().ToList()) form.Close();
+                ExcelIo.GetIo()?.FreeResource();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void OpenMeasureAndDrop(ExcelHost.Application app)
+        {
+            SimpleMeasureLib lib = Lib(app);
+            lib.AddConfig("System.FormMeasure.Modal", false);
+            lib.Measure();
         }
     }
 }

@@ -36,7 +36,6 @@ namespace SimpleMeasure.Tests
         /// <summary>Opens the measurement window modeless, presses Measure and waits for the run to end.</summary>
         public static void Measure(ExcelHost.Application app, Action<Form> whileRunning = null)
         {
-            // Dispose, not only DisposeCom: an instance left to its finalizer would free the next one's ExcelIo.
             using (SimpleMeasureLib lib = Lib(app))
             {
                 lib.AddConfig("System.FormMeasure.Modal", false);
