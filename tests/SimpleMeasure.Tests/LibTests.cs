@@ -95,9 +95,11 @@ namespace SimpleMeasure.Tests
                 Assert.Null(ExcelIo.GetIo());
             }
         }
+
         [Fact]
         public void ALibLeftToTheCollectorLeavesItsWindowAndWorkbook()
         {
+            // A macro that never calls DisposeCom leaves the instance to the collector.
             OpenMeasureAndDrop(Open(Devices));
             GC.Collect();
             GC.WaitForPendingFinalizers();
