@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using static SimpleMeasure.ExcelIo;
-using static SimpleMeasure.MeasureStatus;
 
 namespace SimpleMeasure
 {
@@ -57,7 +55,7 @@ namespace SimpleMeasure
             // reads its configuration.
             if (ExcelIo.GetIo() != null) ExcelIo.GetIo().FreeResource();
 
-            Status = Create();
+            Status = MeasureStatus.Create();
             MesLibConfig = MeasureLibConfig.Create();
         }
         public void Dispose()
@@ -70,7 +68,7 @@ namespace SimpleMeasure
             // Guards against repeated Dispose calls so the windows and the spreadsheet connection
             // are released once. The finalizer's thread does not own the windows, and the
             // connection may by then be a later instance's, so only Dispose releases them.
-            if (Disposed == true) return;
+            if (Disposed) return;
             if (disposing) DisposeCom();
             Disposed = true;
         }
@@ -175,8 +173,7 @@ namespace SimpleMeasure
         }
         private void CreateExcelIo()
         {
-            // Passed as dynamic so the late-bound COM application object reaches Create unchanged.
-            ExcelIo.Create((dynamic)(MesLibConfig.Config["Excel.Application"]));
+            ExcelIo.Create(MesLibConfig.Config["Excel.Application"]);
         }
     }
 }
