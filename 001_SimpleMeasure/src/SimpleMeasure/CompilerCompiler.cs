@@ -20,9 +20,7 @@ namespace SimpleMeasure
         {
             // 変数読み込みのパーサを作成する。
             List<OutputStream> list = new List<OutputStream>() ;
-            // The list is new, so this Clear has no effect; stream order matters because the
-            // streams are concatenated in list order below.
-            list.Clear() ;
+            // Stream order matters because the streams are concatenated in list order below.
             list.Add( new OutputStringStream() ) ;      // リターンを変数展開するストリーム(Buffer)
             list.Add( new OutputStringStream() ) ;      // ソース(BuferIndex)を変数展開するストリーム
 
@@ -40,7 +38,6 @@ namespace SimpleMeasure
             parser.IgnoreCase = false ;
 
             bool sts = true ;
-            var bef = System.DateTime.Now ;
             // sts must start true, because every rule method returns at once when it is entered
             // with sts false.
             parser.CC_CC( ref sts ) ;
@@ -62,7 +59,7 @@ namespace SimpleMeasure
                 Console.Write( bnf.Substring( 0 , parser.MaxSourceIndex ) );
                 Console.WriteLine( "<<< Error >>>") ;
                 returnbuf = bnf.Substring(0, parser.MaxSourceIndex);
-                returnbuf += "<<< Error >>>"; ;
+                returnbuf += "<<< Error >>>";
             }
 
             // On failure the caller receives the consumed prefix followed by the error marker, not

@@ -88,7 +88,6 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
             Parser.BlockDate = config.BlockDate;
 
             bool sts = true;
-            var before = DateTime.Now;
             switch (mode){
             case ParserMode.Split:
                 Parser.CC_Split(ref sts);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ELLEDEX.Parsers.RecursiveDescentParsers;
 
 namespace ELLEDEX.Parsers.RecursiveDescentParsers {
   internal class ParamSplitPs : RecursiveDescentParser {

@@ -87,8 +87,8 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
 
         public virtual void Close()
         {
-            foreach(OutputStream kaa in OutputStreamList){
-                kaa.Close();
+            foreach(OutputStream stream in OutputStreamList){
+                stream.Close();
             }
         }
 
@@ -162,7 +162,7 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
 
             // Saved start position; on a mismatch the index returns here, so a failed literal
             // consumes nothing.
-            int sstack = InStream.Index;
+            int start = InStream.Index;
             if( !IgnoreCaseFlg ){
                 int i = 0 ;
                 for( ; i < s.Length ; i++ ){
@@ -196,11 +196,11 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
             }
 
             if( sts ){
-                SetCopySourceId( sstack , s.Length ) ;
+                SetCopySourceId( start , s.Length ) ;
                 return ;
             }
 
-            InStream.Index = sstack ;
+            InStream.Index = start ;
         }
 
         //////////////////////////////////////////////////////////////////////
