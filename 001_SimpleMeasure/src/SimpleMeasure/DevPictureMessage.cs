@@ -19,8 +19,8 @@ namespace SimpleMeasure
 
         public override void Write(string value)
         {
-            ParamSpliter mySpliter = new ParamSpliter();
-            List<string> paramlist = mySpliter.Split(value);
+            ParamSpliter splitter = new ParamSpliter();
+            List<string> paramlist = splitter.Split(value);
 
             int w = 0;
             int h = 0;

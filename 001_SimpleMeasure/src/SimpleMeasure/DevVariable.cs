@@ -6,7 +6,7 @@ namespace SimpleMeasure
         public override void Write(string value)
         {
             // Stores the most recent LastData under the name given, overwriting any earlier value.
-            Variable.Variables[value.ToString()] = Variable.LastData;
+            Variable.Variables[value] = Variable.LastData;
         }
         public override string ReadString(string value)
         {

@@ -24,21 +24,21 @@ namespace SimpleMeasure
             {
                 // Releases any partly opened COM objects before rethrowing, so a failed
                 // constructor holds no VISA session.
-                ReLeaseVisaObject();
+                ReleaseVisaObject();
                 throw new COMException(ex.Message + "\r\n\r\n'" + ResourceName + "': VISA initialize error");
             }
             catch
             {
-                ReLeaseVisaObject();
+                ReleaseVisaObject();
                 throw;
             }
         }
         ~DevVisa()
         {
-            this.ReLeaseVisaObject();
+            this.ReleaseVisaObject();
         }
 
-        protected void ReLeaseVisaObject()
+        protected void ReleaseVisaObject()
         {
             // Each release runs in its own try so a failure closing the session still lets the
             // resource manager be freed.

@@ -8,10 +8,8 @@ namespace SimpleMeasure
         public override void Write(string value)
         {
             MeasureStatus state = MeasureStatus.Create();
-            long count, endTime;
-            count = System.DateTime.Now.Ticks;
             // Milliseconds to ticks: one tick is 100 ns, so 500 ms is 5,000,000 ticks.
-            endTime = count + (long.Parse(value)*10000);
+            long endTime = System.DateTime.Now.Ticks + (long.Parse(value) * System.TimeSpan.TicksPerMillisecond);
 
             // Polls every millisecond so a cancel from elsewhere ends the wait early.
             while (!state.Cancel && (System.DateTime.Now.Ticks < endTime))

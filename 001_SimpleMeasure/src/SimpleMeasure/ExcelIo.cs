@@ -85,11 +85,9 @@ namespace SimpleMeasure
         /// </summary>
         public virtual void FreeResource()
         {
-            dynamic app = ExcelApp;
-
             // Only the application object is released explicitly; the other references are dropped
             // by clearing the fields.
-            ReleaseCom(app);
+            ReleaseCom(ExcelApp);
 
             DeviceSheet = null;
             DataSheet = null;
@@ -138,7 +136,7 @@ namespace SimpleMeasure
             // active.
             ExcelBook = app.ThisWorkbook;
             Windows = app.Windows;
-            WorkSheets = ((dynamic)ExcelBook).Worksheets;
+            WorkSheets = ExcelBook.Worksheets;
             // The sheet names come from configuration, and the indexer resolves them by name, so
             // each name must match a sheet in the workbook running this code.
             MeasureSheet = ((dynamic)WorkSheets)[(string) MesLibConfig.Config["Measure.Sheet.Name"]];
@@ -185,9 +183,7 @@ namespace SimpleMeasure
         /// <returns>エクセルの対象セルの値</returns>
         public virtual dynamic GetRange(dynamic sheet, string cell)
         {
-            dynamic range = sheet.Range[cell];
-            dynamic value = range.Value;
-            return value;
+            return sheet.Range[cell].Value;
         }
         /// <summary>
         /// 値のセット
@@ -201,7 +197,7 @@ namespace SimpleMeasure
             // Config "System.Excel.Timeout" is read as milliseconds: one tick is 100 ns, so 10000
             // ticks make a millisecond. For example, 3000 gives a deadline 30,000,000 ticks (3 s)
             // from now.
-            long targetTime = DateTime.Now.Ticks + ((int)this.MesLibConfig.Config["System.Excel.Timeout"] * 10000);
+            long targetTime = DateTime.Now.Ticks + ((int)this.MesLibConfig.Config["System.Excel.Timeout"] * TimeSpan.TicksPerMillisecond);
             Exception exception = null;
             // The write is tried at least once, even with a zero or negative timeout, and is
             // repeated with no pause until it succeeds or the deadline passes.
@@ -238,10 +234,7 @@ namespace SimpleMeasure
         /// <returns>値</returns>
         public virtual dynamic GetRangeOffset(dynamic sheet, string cell, int row, int column)
         {
-            dynamic rrange = sheet.Range[cell];
-            dynamic offsets = rrange.Offset[row,column];
-            dynamic value = offsets.Value;
-            return value;
+            return sheet.Range[cell].Offset[row,column].Value;
         }
         /// <summary>
         /// 指定エクセルアドレスからの値書き込み
@@ -253,12 +246,11 @@ namespace SimpleMeasure
         /// <param name="value">値</param>
         public virtual void SetRangeOffset(dynamic sheet, string cell, int row, int column, dynamic value)
         {
-            dynamic rrange = sheet.Range[cell];
             // The offset is relative to the top-left of the given address, so row 0, column 0 is
             // the cell itself and negative values move up or left.
-            dynamic offsets = rrange.Offset[row,column];
-            // Same deadline arithmetic as SetRange: milliseconds times 10000 ticks.
-            long targetTime = DateTime.Now.Ticks + ((int)this.MesLibConfig.Config["System.Excel.Timeout"] * 10000);
+            dynamic offsets = sheet.Range[cell].Offset[row,column];
+            // Same deadline arithmetic as SetRange: milliseconds times the ticks in a millisecond.
+            long targetTime = DateTime.Now.Ticks + ((int)this.MesLibConfig.Config["System.Excel.Timeout"] * TimeSpan.TicksPerMillisecond);
             Exception exception = null;
             // Retried like SetRange; when the deadline passes, the last exception is rethrown.
             do

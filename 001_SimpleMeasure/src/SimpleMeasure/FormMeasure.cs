@@ -396,8 +396,7 @@ namespace SimpleMeasure
             {
                 // Target row minus start row, plus 1. For example, with start 5, row 7 and Down: 1
                 // + 1 + 7 - 5 = 4, which maps back to row 8.
-                Status.Index = 1 + Offset + ExcelIoObj.ExcelApp.ActiveCell.Row -
-                    (int)MesLibConfig.Config["Measure.Start.Index"];
+                Status.Index = 1 + Offset + ExcelIoObj.ExcelApp.ActiveCell.Row - MeasureStartIndex;
                 SetCursol();
             }
 

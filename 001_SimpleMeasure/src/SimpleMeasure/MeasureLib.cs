@@ -58,22 +58,22 @@ namespace SimpleMeasure
         /// </summary>
         private void DeviceFactorySetup()
         {
-            DeviceFactList.Add("Dummy",
-                (DeviceFactory) new DevDummyFactory() );
-            DeviceFactList.Add("End",
-                (DeviceFactory)new DevEndFactory());
-            DeviceFactList.Add("Input",
-                (DeviceFactory)new DevInputFactory());
-            DeviceFactList.Add("Message",
-                (DeviceFactory)new DevMessageFactory());
-            DeviceFactList.Add("Picture",
-                (DeviceFactory)new DevPictureMessageFactory());
-            DeviceFactList.Add("Variable",
-                (DeviceFactory)new DevVariableFactory());
-            DeviceFactList.Add("VISA",
-                (DeviceFactory)new DevVisaFactory());
-            DeviceFactList.Add("Wait",
-                (DeviceFactory)new DevWaitFactory());
+            DeviceFactList.Add(MeasureLibConfig.DevObj_Dummy,
+                new DevDummyFactory());
+            DeviceFactList.Add(MeasureLibConfig.DevObj_End,
+                new DevEndFactory());
+            DeviceFactList.Add(MeasureLibConfig.DevObj_Input,
+                new DevInputFactory());
+            DeviceFactList.Add(MeasureLibConfig.DevObj_Message,
+                new DevMessageFactory());
+            DeviceFactList.Add(MeasureLibConfig.DevObj_PictureMessage,
+                new DevPictureMessageFactory());
+            DeviceFactList.Add(MeasureLibConfig.DevObj_Variable,
+                new DevVariableFactory());
+            DeviceFactList.Add(MeasureLibConfig.DevObj_VISA,
+                new DevVisaFactory());
+            DeviceFactList.Add(MeasureLibConfig.DevObj_Wait,
+                new DevWaitFactory());
         }
 
         /// <summary>

@@ -313,7 +313,7 @@ namespace SimpleMeasure
         /// データシートデータ開始行のキーワード
         /// </summary>
         public const string Data_Start_Index = "Data.Start.Index";
-        #endregion Keyworkd definition
+        #endregion Key definition
 
         /// <summary>
         /// インスタンスをセットアップ

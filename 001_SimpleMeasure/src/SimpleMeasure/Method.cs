@@ -210,12 +210,12 @@ namespace SimpleMeasure
                 List<string> refList = new List<string>();
                 object[] refarray = (object[])MesLibConfig.Config[MeasureLibConfig.Script_References];
 
-                foreach (object temp in refarray)
+                foreach (object reference in refarray)
                 {
                     // Null and empty reference entries are skipped.
-                    if (temp != null && temp.ToString() != "")
+                    if (reference != null && reference.ToString() != "")
                     {
-                        string location = temp.ToString();
+                        string location = reference.ToString();
                         // The entry is lowercased first, so matching the VISA COM library name
                         // ignores case.
                         switch (location.ToLower())
@@ -230,7 +230,7 @@ namespace SimpleMeasure
                 }
 
                 /*このプログラムのパスも取得*/
-                string programLocation = base.GetType().Assembly.Location;
+                string programLocation = GetType().Assembly.Location;
                 // This assembly is added so that compiled scripts can use MeasureScriptBase and
                 // the other library types.
                 refList.Add(programLocation);

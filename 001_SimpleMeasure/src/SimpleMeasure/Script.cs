@@ -15,7 +15,7 @@ namespace SimpleMeasure
     {
         private string[] Assemblies;
         private string Source;
-        private string Version; // ComilerVersion
+        private string Version; // CompilerVersion
         private MeasureLibConfig MesLibConfig;
 
         public Script(string version, string[] assemblies, string source)
