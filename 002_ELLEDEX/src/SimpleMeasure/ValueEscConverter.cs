@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using ELLEDEX.Parsers.RecursiveDescentParsers;
-
 namespace ELLEDEX.Parsers.RecursiveDescentParsers
 {
     internal class ValueEscConverter
@@ -26,7 +24,6 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
 		{
 			//変換文字列保持オブジェクトを構築
 			List<OutputStream> out_list = new List<OutputStream>();
-			out_list.Clear();
 			out_list.Add(new OutputStringStream());
 
 			Tree tree = new Tree();

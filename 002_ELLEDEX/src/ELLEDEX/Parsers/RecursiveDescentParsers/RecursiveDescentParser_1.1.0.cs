@@ -214,9 +214,9 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
         /// </summary>
         public virtual void Close()
         {
-            foreach (OutputStream istream in this.OutputStreamList)
+            foreach (OutputStream stream in this.OutputStreamList)
             {
-                istream.Close();
+                stream.Close();
             }
         }
 

@@ -2093,4 +2093,4 @@ public void CC_Enc(ref bool sts) {	// Formulas Notation  Atomics Encoding
 	else Backtrack();                     // ....or restore them on this level because there's no match.
 }	
 } // End of class StrConvPs
-} // End of namespace MM.Parsers.RecursiveDescentParsers
+} // End of namespace ELLEDEX.Parsers.RecursiveDescentParsers

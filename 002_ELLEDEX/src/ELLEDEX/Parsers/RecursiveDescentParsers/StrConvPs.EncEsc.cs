@@ -1,4 +1,3 @@
-#undef TWAIN_SUPPORT
 #pragma warning disable CS0162
 #pragma warning disable CS0219
 namespace ELLEDEX.Parsers.RecursiveDescentParsers

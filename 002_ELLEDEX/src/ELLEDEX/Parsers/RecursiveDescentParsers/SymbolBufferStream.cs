@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 
-using ELLEDEX.Parsers.RecursiveDescentParsers;
-
 namespace ELLEDEX.Parsers.RecursiveDescentParsers
 {
     /// <summary>
