@@ -179,14 +179,14 @@ namespace SimpleMeasure
             string lastData = "";
             if (resultArray != null)
             {
-                string delimita = "";
+                string delimiter = "";
                 string writeCol = MesLibConfig.Config[MeasureLibConfig.Data_DataStart_Column] + dataIndex.ToString();
                 for (int i = 0; i < resultArray.Length; i++)
                 {
                     ExcelIoObj.SetRangeOffset(ExcelIoObj.DataSheet, writeCol, 0, i, resultArray[i]);
                     // Values are joined with commas, e.g. results {1.2, 3} give "1.2,3".
-                    lastData += delimita + resultArray[i];
-                    delimita = ",";
+                    lastData += delimiter + resultArray[i];
+                    delimiter = ",";
                 }
             }
             Variable.LastData = lastData;

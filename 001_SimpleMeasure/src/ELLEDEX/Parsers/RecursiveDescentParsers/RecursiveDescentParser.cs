@@ -277,30 +277,29 @@ namespace ELLEDEX.Parsers.RecursiveDescentParsers
             // Flattens the nodes that precede the current one: it walks up toward the nearest
             // variable node, skips loop nodes, and collects siblings in reverse. id then counts
             // from the earliest collected node.
-            List<Tree> ls = new List<Tree>() ;
+            List<Tree> treeList = new List<Tree>() ;
 
-            int route = 0 ;
-            Tree tt = tree ;
-            route = tt.Node.Count ;
+            Tree next = tree ;
+            int start = next.Node.Count ;
             while( true ){
                 // Loop nodes are skipped, so repetitions do not shift the indexes seen by the
                 // hooks.
-                if( !tt.IsLoop ){
-                    for( int i = route - 1 ; i >= 0 ; i-- ){
-                        ls.Add( tt.Node[ i ] ) ;
+                if( !next.IsLoop ){
+                    for( int i = start - 1 ; i >= 0 ; i-- ){
+                        treeList.Add( next.Node[ i ] ) ;
                     }
-                    if( tt.IsVariable ){
+                    if( next.IsVariable ){
                         break ;
                     }
                 }
                 // ParentId limits the next level to the siblings before this node; it depends on
                 // how Tree.Add sets ParentId.
-                route = tt.ParentId ;
-                tt = tt.Parent ;
+                start = next.ParentId ;
+                next = next.Parent ;
             }
 
             // An id beyond the number of collected nodes gives a negative index and throws.
-            ls[ ls.Count - id - 1 ].Generator( ls[ ls.Count - id - 1 ] ) ;
+            treeList[ treeList.Count - id - 1 ].Generator( treeList[ treeList.Count - id - 1 ] ) ;
         }
 
         //////////////////////////////////////////////////////////////////////
